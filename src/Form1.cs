@@ -13,7 +13,7 @@ namespace PritaBex
         const string RegRoot = "pritabex";
         const string setting = RegRoot + @"\\setting";
 
-        public string apppath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase);
+        public string apppath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
 
         /// <summary>
         /// These are the chapter counts per Old Testament book, in book_gb2 order: 39 entries

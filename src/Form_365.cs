@@ -10,7 +10,7 @@ namespace PritaBex
 
     public class Form_365 : Form
     {
-        private string apppath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase);
+        private string apppath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
         /// <summary>
         /// One slot per day of a 365-day year; slot index is day-of-year minus one.
         /// </summary>

@@ -12,7 +12,7 @@ namespace PritaBex
         int default_append_gb;
         string[] split;
         string fileName_appendix;
-        string apppath = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase);
+        string apppath = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location);
         /// <summary>
         /// There are seven slots, one per combo entry. File line order must match the combo order.
         /// </summary>

@@ -13,7 +13,7 @@ namespace PritaBex
         int default_song_gb;
         string fileName_song;
         string[] split;
-        private string apppath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase);
+        private string apppath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
         public Form_song(int song_gb)
         {
             InitializeComponent();

@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace PritaBex
+{
+    public class Form_about : Form
+    {
+    }
+}
