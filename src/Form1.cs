@@ -139,7 +139,7 @@ namespace PritaBex
             RegistryKey theKey = Registry.CurrentUser.OpenSubKey(setting);
             if (theKey == null) return;
 
-            float iFontSize = Convert.ToSingle((string)theKey.GetValue("font_size"));
+            float iFontSize = Convert.ToSingle((string)theKey.GetValue("font_size", "10"));
             this.txt_book.Font = new Font(this.txt_book.Font.Name, iFontSize, this.txt_book.Font.Style); //성경글자크기
 
             // GetValue returns null for a missing value without throwing, so these defaults apply
@@ -157,9 +157,9 @@ namespace PritaBex
 
             int[] forecolor = new int[3];
             int[] backcolor = new int[3];
-            // Convert.ToInt32 turns a missing (null) value into 0, and the catch covers
-            // non-numeric or non-string values. Each component must lie in 0 to 255, or
-            // Color.FromArgb below throws.
+            // A value never stored takes the default given to GetValue (0 for the text, so black;
+            // 255 for the background, so white), and the catch covers non-numeric or non-string
+            // values. Each component must lie in 0 to 255, or Color.FromArgb below throws.
             try
             {
                 forecolor[0] = Convert.ToInt32((string)theKey.GetValue("font_color_r"));
@@ -175,9 +175,9 @@ namespace PritaBex
 
             try
             {
-                backcolor[0] = Convert.ToInt32((string)theKey.GetValue("font_backcolor_r"));
-                backcolor[1] = Convert.ToInt32((string)theKey.GetValue("font_backcolor_g"));
-                backcolor[2] = Convert.ToInt32((string)theKey.GetValue("font_backcolor_b"));
+                backcolor[0] = Convert.ToInt32((string)theKey.GetValue("font_backcolor_r", "255"));
+                backcolor[1] = Convert.ToInt32((string)theKey.GetValue("font_backcolor_g", "255"));
+                backcolor[2] = Convert.ToInt32((string)theKey.GetValue("font_backcolor_b", "255"));
             }
             catch (Exception )
             {

@@ -599,7 +599,7 @@ namespace PritaBex
 			// stays empty until the user picks something.
 			if (Rk == null) return;		
 			
-			float fontSize = Convert.ToSingle((string)Rk.GetValue("font_size"));
+			float fontSize = Convert.ToSingle((string)Rk.GetValue("font_size", "10"));
 			string fontColor = (string)Rk.GetValue("font_color");
 			string second_bookBackColor = (string)Rk.GetValue("reg_font_backcolor");
 
@@ -607,8 +607,9 @@ namespace PritaBex
             int fontColor_g;
             int fontColor_b;
             try {
-                // A missing value reaches Convert as a null string and becomes 0. Only text that
-                // is present but not an integer falls into the catch below.
+                // A text colour never stored comes back null, which Convert makes 0 (black); the
+                // background's is given "255" (white). Only text that is present but not an
+                // integer falls into the catches below.
                 fontColor_r = Convert.ToInt32((string)Rk.GetValue("font_color_r"));
                 fontColor_g = Convert.ToInt32((string)Rk.GetValue("font_color_g"));
                 fontColor_b = Convert.ToInt32((string)Rk.GetValue("font_color_b"));
@@ -623,9 +624,9 @@ namespace PritaBex
 			int second_bookBackColor_g;
 			int second_bookBackColor_b;
 			try{
-                second_bookBackColor_r = Convert.ToInt32((string)Rk.GetValue("font_backcolor_r"));
-                second_bookBackColor_g = Convert.ToInt32((string)Rk.GetValue("font_backcolor_g"));
-                second_bookBackColor_b = Convert.ToInt32((string)Rk.GetValue("font_backcolor_b"));
+                second_bookBackColor_r = Convert.ToInt32((string)Rk.GetValue("font_backcolor_r", "255"));
+                second_bookBackColor_g = Convert.ToInt32((string)Rk.GetValue("font_backcolor_g", "255"));
+                second_bookBackColor_b = Convert.ToInt32((string)Rk.GetValue("font_backcolor_b", "255"));
 			}catch(Exception err){
                 // Non-numeric stored text shows a white background in the sample.
                 second_bookBackColor_r = 255;

@@ -1,4 +1,8 @@
+using System;
+using System.Collections.Concurrent;
 using System.Reflection;
+using System.Runtime.ExceptionServices;
+using System.Threading;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using Xunit;
@@ -13,6 +17,44 @@ namespace PritaBex.Tests
     /// </summary>
     static class Helpers
     {
+        static readonly BlockingCollection<Action> work = new BlockingCollection<Action>();
+
+        /// <summary>
+        /// Mono's Windows Forms ties windows to the thread that made them, so every test's forms
+        /// live on this one single-threaded apartment, as under Program.Main.
+        /// </summary>
+        static Helpers()
+        {
+            Thread ui = new Thread(() => { foreach (Action action in work.GetConsumingEnumerable()) action(); });
+            ui.IsBackground = true;
+            ui.SetApartmentState(ApartmentState.STA);
+            ui.Start();
+        }
+
+        public static void OnUiThread(Action test)
+        {
+            ExceptionDispatchInfo failure = null;
+            using (ManualResetEventSlim done = new ManualResetEventSlim())
+            {
+                work.Add(() =>
+                {
+                    try { test(); }
+                    catch (Exception e) { failure = ExceptionDispatchInfo.Capture(e); }
+                    done.Set();
+                });
+                done.Wait();
+            }
+            if (failure != null) failure.Throw();
+        }
+
+        /// <summary>The main window as Program.Main starts it.</summary>
+        public static Form1 Start()
+        {
+            Form1 form = new Form1();
+            form.Show();
+            return form;
+        }
+
         public static T Get<T>(object form, string field)
         {
             return (T)form.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(form);
@@ -23,12 +65,20 @@ namespace PritaBex.Tests
             Get<MenuItem>(form, menuItem).PerformClick();
         }
 
+        /// <summary>Raises an event the way the control itself does, through its On… method.</summary>
+        public static void Invoke(object target, string method, EventArgs e)
+        {
+            for (Type type = target.GetType(); type != null; type = type.BaseType)
+            {
+                MethodInfo on = type.GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
+                if (on != null) { on.Invoke(target, new object[] { e }); return; }
+            }
+        }
+
         /// <summary>Opens a context menu as a right click does, which is when it copies.</summary>
         public static void Popup(object form, string contextMenu)
         {
-            typeof(Menu).Assembly.GetType("System.Windows.Forms.ContextMenu")
-                .GetMethod("OnPopup", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(Get<ContextMenu>(form, contextMenu), new object[] { System.EventArgs.Empty });
+            Invoke(Get<ContextMenu>(form, contextMenu), "OnPopup", EventArgs.Empty);
         }
 
         public static void ClearSettings()
