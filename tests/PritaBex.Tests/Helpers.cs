@@ -55,6 +55,15 @@ namespace PritaBex.Tests
             return form;
         }
 
+        /// <summary>The last window of this type that a menu opened with Show().</summary>
+        public static T Opened<T>() where T : Form
+        {
+            T found = null;
+            foreach (Form form in Application.OpenForms)
+                if (form is T) found = (T)form;
+            return found;
+        }
+
         public static T Get<T>(object form, string field)
         {
             return (T)form.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(form);
