@@ -110,6 +110,7 @@ namespace PritaBex
             this.dateTimePicker1.TabIndex = 0;
             this.dateTimePicker1.ValueChanged += new EventHandler(this.dateTimePicker1_ValueChanged);
             this.txt_memory365.ContextMenu = this.contextMenu1;
+            this.txt_memory365.Font = new Font("Tahoma", 9f, FontStyle.Regular);
             this.txt_memory365.Dock = DockStyle.Fill;
             this.txt_memory365.Location = new Point(0, 0x16);
             this.txt_memory365.Multiline = true;

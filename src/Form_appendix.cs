@@ -169,6 +169,7 @@ namespace PritaBex
             // txt_appendix
             // 
             this.txt_appendix.ContextMenu = this.contextMenu1;
+            this.txt_appendix.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular);
             this.txt_appendix.Dock = System.Windows.Forms.DockStyle.Fill;
             this.txt_appendix.Location = new System.Drawing.Point(0, 22);
             this.txt_appendix.Multiline = true;

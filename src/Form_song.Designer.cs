@@ -88,6 +88,7 @@ namespace PritaBex
 
             // txt_song
             this.txt_song.ContextMenu = this.contextMenu1;
+            this.txt_song.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular);
             this.txt_song.Location = new System.Drawing.Point(0, 49);
             this.txt_song.Multiline = true;
             this.txt_song.Name = "txt_song";
