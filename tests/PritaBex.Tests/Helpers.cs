@@ -12,8 +12,8 @@ using Xunit;
 namespace PritaBex.Tests
 {
     /// <summary>
-    /// Reaches the designer's private controls and handlers, and keeps the settings key
-    /// (HKCU pritabex) clean around each test.
+    /// Runs the tests on one UI thread and reaches the designer's private controls and
+    /// handlers.
     /// </summary>
     static class Helpers
     {
@@ -89,10 +89,13 @@ namespace PritaBex.Tests
         {
             Invoke(Get<ContextMenu>(form, contextMenu), "OnPopup", EventArgs.Empty);
         }
+    }
 
-        public static void ClearSettings()
-        {
-            Registry.CurrentUser.DeleteSubKeyTree("pritabex", false);
-        }
+    /// <summary>Each test starts and ends with no settings key (HKCU pritabex), as a new user.</summary>
+    public abstract class SettingsCleared : IDisposable
+    {
+        protected SettingsCleared() { Dispose(); }
+
+        public void Dispose() { Registry.CurrentUser.DeleteSubKeyTree("pritabex", false); }
     }
 }

@@ -8,12 +8,8 @@ using static PritaBex.Tests.Helpers;
 
 namespace PritaBex.Tests
 {
-    public class MenuFormsTests : IDisposable
+    public class MenuFormsTests : SettingsCleared
     {
-        public MenuFormsTests() { ClearSettings(); }
-
-        public void Dispose() { ClearSettings(); }
-
         [Fact]
         public void Job6_ChosenBibleVersionsAreReadAndStored()
         {

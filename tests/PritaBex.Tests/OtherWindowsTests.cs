@@ -6,12 +6,8 @@ using static PritaBex.Tests.Helpers;
 
 namespace PritaBex.Tests
 {
-    public class OtherWindowsTests : IDisposable
+    public class OtherWindowsTests : SettingsCleared
     {
-        public OtherWindowsTests() { ClearSettings(); }
-
-        public void Dispose() { ClearSettings(); }
-
         static string[] Fields(Form1 form, string file, int line)
         {
             return File.ReadAllLines(Path.Combine(form.apppath, file))[line - 1].Split('=');

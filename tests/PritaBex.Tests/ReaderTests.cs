@@ -7,12 +7,8 @@ using static PritaBex.Tests.Helpers;
 
 namespace PritaBex.Tests
 {
-    public class ReaderTests : IDisposable
+    public class ReaderTests : SettingsCleared
     {
-        public ReaderTests() { ClearSettings(); }
-
-        public void Dispose() { ClearSettings(); }
-
         static string Read(Form1 form, int mode, int book, int chapter)
         {
             Get<ComboBox>(form, "book_gb1").SelectedIndex = mode;
