@@ -157,8 +157,8 @@ namespace PritaBex
 
             int[] forecolor = new int[3];
             int[] backcolor = new int[3];
-            // A value never stored takes the default given to GetValue (0 for the text, so black;
-            // 255 for the background, so white), and the catch covers non-numeric or non-string
+            // A text colour never stored comes back null, which Convert makes 0 (black); the
+            // background's is given "255" (white). The catch covers non-numeric or non-string
             // values. Each component must lie in 0 to 255, or Color.FromArgb below throws.
             try
             {
