@@ -562,8 +562,9 @@ namespace PritaBex
 		}
 
 		/// <summary>
-		/// These hold only what the user picked in this session, as strings ready for the registry.
-		/// An empty string means nothing was picked for that setting.
+		/// These hold what a confirm stores, as strings ready for the registry: what the user picked
+		/// in this session, or the stored r/g/b colours that Form_setting_Load shows. An empty
+		/// string means nothing was picked or stored for that setting.
 		/// </summary>
 		private string set_font_color = "";
 		private string set_font_backcolor = "";
@@ -634,6 +635,15 @@ namespace PritaBex
                 second_bookBackColor_b = 255;
 			}
 
+
+			// The colours shown become the values that a confirm stores, so that changing only the
+			// size keeps them.
+			set_font_color_r = fontColor_r.ToString();
+			set_font_color_g = fontColor_g.ToString();
+			set_font_color_b = fontColor_b.ToString();
+			set_font_backcolor_r = second_bookBackColor_r.ToString();
+			set_font_backcolor_g = second_bookBackColor_g.ToString();
+			set_font_backcolor_b = second_bookBackColor_b.ToString();
 
 			txt_color_ex.Font = new System.Drawing.Font(txt_color_ex.Font.Name, fontSize, txt_color_ex.Font.Style);
 			txt_color_ex.ForeColor = Color.FromArgb(fontColor_r, fontColor_g, fontColor_b);
@@ -1034,8 +1044,8 @@ namespace PritaBex
 			}
 		
 
-			// The values are written as they are. A colour the user never picked in this session
-			// is saved as an empty string.
+			// The values are written as they are. A colour neither picked in this session nor
+			// loaded from a settings key is saved as an empty string.
 			Reg_setting("font_size", set_font_size);
 			Reg_setting("font_color", set_font_color);
 			Reg_setting("font_backcolor", set_font_backcolor);
@@ -1051,7 +1061,7 @@ namespace PritaBex
             int font_color_r;
             int font_color_g;
             int font_color_b;
-            // An empty string, for example a colour not picked this session, makes Convert throw
+            // An empty string, for example a colour neither picked nor loaded, makes Convert throw
             // FormatException. The pane then gets black text through this catch.
             try {
                 font_color_r = Convert.ToInt32(set_font_color_r);

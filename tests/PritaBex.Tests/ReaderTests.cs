@@ -177,10 +177,19 @@ namespace PritaBex.Tests
                     }
                     Assert.Equal("12", Stored("font_size"));
                     Assert.Equal("0", Stored("font_color_r"));
+
+                    using (Form_setting setting = new Form_setting(form))
+                    {
+                        setting.Show();
+                        Get<ComboBox>(setting, "cmb_font_size").SelectedItem = "14";
+                        Click(setting, "menuItem1");
+                    }
+                    Assert.Equal(Color.Navy.ToArgb(), form.txt_book.ForeColor.ToArgb());
+                    Assert.Equal(Color.Yellow.ToArgb(), form.txt_book.BackColor.ToArgb());
                 }
                 using (Form1 form = Start())
                 {
-                    Assert.Equal(12, form.txt_book.Font.Size);
+                    Assert.Equal(14, form.txt_book.Font.Size);
                     Assert.Equal(Color.Navy.ToArgb(), form.txt_book.ForeColor.ToArgb());
                     Assert.Equal(Color.Yellow.ToArgb(), form.txt_book.BackColor.ToArgb());
                 }
