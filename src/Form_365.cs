@@ -60,25 +60,27 @@ namespace PritaBex
             {
                 this.fileName_memory365 = @"\Storage Card\Program Files\PritaBex\memory365.dat";
             }
-            // Any exception, such as a line with fewer than two '=', ends loading. Entries read so
-            // far are kept and the rest stay null.
+            // Any exception, such as a line with fewer than two '=', ends loading and closes the
+            // file. Entries read so far are kept and the rest stay null.
             try
             {
-                StreamReader reader = new StreamReader(this.fileName_memory365, Encoding.Default);
-                string str;
-                int num = 0;
-                while ((str = reader.ReadLine()) != null)
+                using (StreamReader reader = new StreamReader(this.fileName_memory365, Encoding.Default))
                 {
-                    // Each line is split on '='; field 1 is the title and field 2 the text. Field
-                    // 0 is not used.
-                    this.split = str.Split(new char[] { '=', '=' });
-                    // The literal marker "CrLf" in the file stands for a paragraph break.
-                    this.split[2] = this.split[2].Replace("CrLf", "\r\n\r\n");
-                    this.data_title[num] = this.split[1];
-                    this.data_text[num] = this.split[2];
-                    num++;
+                    string str;
+                    int num = 0;
+                    while ((str = reader.ReadLine()) != null)
+                    {
+                        // Each line is split on '='; field 1 is the title and field 2 the text.
+                        // Field 0 is not used.
+                        this.split = str.Split(new char[] { '=', '=' });
+                        // The literal marker "CrLf" in the file stands for a paragraph break.
+                        this.split[2] = this.split[2].Replace("CrLf", "\r\n\r\n");
+                        this.data_title[num] = this.split[1];
+                        this.data_text[num] = this.split[2];
+                        num++;
+                    }
+                    reader.Close();
                 }
-                reader.Close();
             }
             catch (Exception)
             {

@@ -46,23 +46,26 @@ namespace PritaBex
             fileName_appendix = apppath + "\\appendix.dat";
             if (!System.IO.File.Exists(fileName_appendix))
             { fileName_appendix = "\\Storage Card\\Program Files\\PritaBex\\appendix.dat"; }
-            // Any read error ends loading quietly, and entries not yet read stay null.
+            // Any read error ends loading quietly and closes the file; entries not yet read stay
+            // null.
             try
             {
-                StreamReader fs = new StreamReader(fileName_appendix, Encoding.Default);
-                string line;
-                int i = 0;
-                while ((line = fs.ReadLine()) != null)
+                using (StreamReader fs = new StreamReader(fileName_appendix, Encoding.Default))
                 {
-                    // Lines are split at each '='. Field 1 is the title and field 2 is the text,
-                    // with "CrLf" marking line breaks.
-                    split = line.Split(new Char[] { '=', '=' });
-                    split[2] = split[2].Replace("CrLf", "\r\n");
-                    data_title[i] = split[1];
-                    data_text[i] = split[2];
-                    i += 1;
+                    string line;
+                    int i = 0;
+                    while ((line = fs.ReadLine()) != null)
+                    {
+                        // Lines are split at each '='. Field 1 is the title and field 2 is the
+                        // text, with "CrLf" marking line breaks.
+                        split = line.Split(new Char[] { '=', '=' });
+                        split[2] = split[2].Replace("CrLf", "\r\n");
+                        data_title[i] = split[1];
+                        data_text[i] = split[2];
+                        i += 1;
+                    }
+                    fs.Close();
                 }
-                fs.Close();
             }
             catch (System.Exception)
             {

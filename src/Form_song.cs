@@ -178,7 +178,7 @@ namespace PritaBex
                 {
                     // Hymnal entries split into at least four parts on ':' or '='; the title is
                     // the third part and the text the fourth, so an entry with fewer separators
-                    // throws and the empty catch leaves the previous title and text on screen.
+                    // throws and the catch below says that the number could not be read.
                     split = text.Split(':', ':', '=');
 
                     song_title.Text = song_num.Text + "장. " + split[2];
@@ -205,6 +205,8 @@ namespace PritaBex
             }
             catch (Exception)
             {
+                song_title.Text = song_num.Text + "번을 읽을 수 없습니다";
+                txt_song.Text = "";
             }
         }
 
