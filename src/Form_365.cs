@@ -79,7 +79,6 @@ namespace PritaBex
                         this.data_text[num] = this.split[2];
                         num++;
                     }
-                    reader.Close();
                 }
             }
             catch (Exception)

@@ -64,7 +64,6 @@ namespace PritaBex
                         data_text[i] = split[2];
                         i += 1;
                     }
-                    fs.Close();
                 }
             }
             catch (System.Exception)
