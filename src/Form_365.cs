@@ -14,8 +14,8 @@ namespace PritaBex
         /// <summary>
         /// One slot per day of a 365-day year; slot index is day-of-year minus one.
         /// </summary>
-        private string[] data_text = new string[0x16d];
-        private string[] data_title = new string[0x16d];
+        private string[] data_text = new string[365];
+        private string[] data_title = new string[365];
         private IContainer components;
         private ContextMenu contextMenu1;
         private string fileName_memory365;
@@ -107,25 +107,25 @@ namespace PritaBex
             this.dateTimePicker1.Dock = DockStyle.Top;
             this.dateTimePicker1.Location = new Point(0, 0);
             this.dateTimePicker1.Name = "dateTimePicker1";
-            this.dateTimePicker1.Size = new Size(240, 0x16);
+            this.dateTimePicker1.Size = new Size(240, 22);
             this.dateTimePicker1.TabIndex = 0;
             this.dateTimePicker1.ValueChanged += new EventHandler(this.dateTimePicker1_ValueChanged);
             this.txt_memory365.ContextMenu = this.contextMenu1;
             this.txt_memory365.Font = new Font("Tahoma", 9f, FontStyle.Regular);
             this.txt_memory365.Dock = DockStyle.Fill;
-            this.txt_memory365.Location = new Point(0, 0x16);
+            this.txt_memory365.Location = new Point(0, 22);
             this.txt_memory365.Multiline = true;
             this.txt_memory365.Name = "txt_memory365";
             this.txt_memory365.ReadOnly = true;
             this.txt_memory365.ScrollBars = ScrollBars.Vertical;
-            this.txt_memory365.Size = new Size(240, 0xf6);
+            this.txt_memory365.Size = new Size(240, 246);
             this.txt_memory365.TabIndex = 1;
             this.contextMenu1.MenuItems.Add(this.menuItem3);
             this.contextMenu1.Popup += new EventHandler(this.contextMenu1_Popup_1);
             this.menuItem3.Text = "복사";
             base.AutoScaleDimensions = new SizeF(96f, 96f);
             base.AutoScaleMode = AutoScaleMode.Dpi;
-            base.ClientSize = new Size(240, 0x10c);
+            base.ClientSize = new Size(240, 268);
             base.Controls.Add(this.txt_memory365);
             base.Controls.Add(this.dateTimePicker1);
             base.Menu = this.mainMenu1;
@@ -145,7 +145,7 @@ namespace PritaBex
             // In a leap year, day 60 (Feb 29) onward steps back one entry. Feb 29 repeats Feb 28's
             // verse, Mar 1 (day 61) gets entry 60 as in other years, and Dec 31 (day 366) maps to
             // 365, the last slot.
-            if (DateTime.IsLeapYear(this.dateTimePicker1.Value.Year) && (memory_num >= 0x3c))
+            if (DateTime.IsLeapYear(this.dateTimePicker1.Value.Year) && (memory_num >= 60))
             {
                 memory_num--;
             }
