@@ -72,7 +72,7 @@ namespace PritaBex
                     {
                         // Each line is split on '='; field 1 is the title and field 2 the text.
                         // Field 0 is not used.
-                        this.split = str.Split(new char[] { '=', '=' });
+                        this.split = str.Split(new char[] { '=' });
                         // The literal marker "CrLf" in the file stands for a paragraph break.
                         this.split[2] = this.split[2].Replace("CrLf", "\r\n\r\n");
                         this.data_title[num] = this.split[1];

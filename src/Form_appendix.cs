@@ -58,7 +58,7 @@ namespace PritaBex
                     {
                         // Lines are split at each '='. Field 1 is the title and field 2 is the
                         // text, with "CrLf" marking line breaks.
-                        split = line.Split(new Char[] { '=', '=' });
+                        split = line.Split(new Char[] { '=' });
                         split[2] = split[2].Replace("CrLf", "\r\n");
                         data_title[i] = split[1];
                         data_text[i] = split[2];

@@ -179,7 +179,7 @@ namespace PritaBex
                     // Hymnal entries split into at least four parts on ':' or '='; the title is
                     // the third part and the text the fourth, so an entry with fewer separators
                     // throws and the catch below says that the number could not be read.
-                    split = text.Split(':', ':', '=');
+                    split = text.Split(':', '=');
 
                     song_title.Text = song_num.Text + "장. " + split[2];
 
