@@ -602,7 +602,7 @@ namespace PritaBex
 			
 			float fontSize = Convert.ToSingle((string)Rk.GetValue("font_size", "10"));
 			string fontColor = (string)Rk.GetValue("font_color");
-			string second_bookBackColor = (string)Rk.GetValue("reg_font_backcolor");
+			string fontBackColor = (string)Rk.GetValue("reg_font_backcolor");
 
             int fontColor_r;
             int fontColor_g;
@@ -621,18 +621,18 @@ namespace PritaBex
                 fontColor_b = 0;
             }
 			 
-			int second_bookBackColor_r;
-			int second_bookBackColor_g;
-			int second_bookBackColor_b;
+			int fontBackColor_r;
+			int fontBackColor_g;
+			int fontBackColor_b;
 			try{
-                second_bookBackColor_r = Convert.ToInt32((string)Rk.GetValue("font_backcolor_r", "255"));
-                second_bookBackColor_g = Convert.ToInt32((string)Rk.GetValue("font_backcolor_g", "255"));
-                second_bookBackColor_b = Convert.ToInt32((string)Rk.GetValue("font_backcolor_b", "255"));
+                fontBackColor_r = Convert.ToInt32((string)Rk.GetValue("font_backcolor_r", "255"));
+                fontBackColor_g = Convert.ToInt32((string)Rk.GetValue("font_backcolor_g", "255"));
+                fontBackColor_b = Convert.ToInt32((string)Rk.GetValue("font_backcolor_b", "255"));
 			}catch(Exception err){
                 // Non-numeric stored text shows a white background in the sample.
-                second_bookBackColor_r = 255;
-                second_bookBackColor_g = 255;
-                second_bookBackColor_b = 255;
+                fontBackColor_r = 255;
+                fontBackColor_g = 255;
+                fontBackColor_b = 255;
 			}
 
 
@@ -641,15 +641,15 @@ namespace PritaBex
 			set_font_color_r = fontColor_r.ToString();
 			set_font_color_g = fontColor_g.ToString();
 			set_font_color_b = fontColor_b.ToString();
-			set_font_backcolor_r = second_bookBackColor_r.ToString();
-			set_font_backcolor_g = second_bookBackColor_g.ToString();
-			set_font_backcolor_b = second_bookBackColor_b.ToString();
+			set_font_backcolor_r = fontBackColor_r.ToString();
+			set_font_backcolor_g = fontBackColor_g.ToString();
+			set_font_backcolor_b = fontBackColor_b.ToString();
 
 			txt_color_ex.Font = new System.Drawing.Font(txt_color_ex.Font.Name, fontSize, txt_color_ex.Font.Style);
 			txt_color_ex.ForeColor = Color.FromArgb(fontColor_r, fontColor_g, fontColor_b);
 			btn_font_color.BackColor = Color.FromArgb(fontColor_r, fontColor_g, fontColor_b);
-			txt_color_ex.BackColor = Color.FromArgb(second_bookBackColor_r, second_bookBackColor_g, second_bookBackColor_b);
-			btn_font_backcolor.BackColor = Color.FromArgb(second_bookBackColor_r, second_bookBackColor_g, second_bookBackColor_b);
+			txt_color_ex.BackColor = Color.FromArgb(fontBackColor_r, fontBackColor_g, fontBackColor_b);
+			btn_font_backcolor.BackColor = Color.FromArgb(fontBackColor_r, fontBackColor_g, fontBackColor_b);
 
 			// This comes after the font assignment above. A stored size that matches a list item
 			// changes the selection and re-applies the same size through
