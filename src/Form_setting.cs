@@ -614,7 +614,7 @@ namespace PritaBex
                 fontColor_r = Convert.ToInt32((string)Rk.GetValue("font_color_r"));
                 fontColor_g = Convert.ToInt32((string)Rk.GetValue("font_color_g"));
                 fontColor_b = Convert.ToInt32((string)Rk.GetValue("font_color_b"));
-            } catch (Exception err) {
+            } catch (Exception) {
                 // Non-numeric stored text shows black text in the sample.
                 fontColor_r = 0;
                 fontColor_g = 0;
@@ -628,7 +628,7 @@ namespace PritaBex
                 fontBackColor_r = Convert.ToInt32((string)Rk.GetValue("font_backcolor_r", "255"));
                 fontBackColor_g = Convert.ToInt32((string)Rk.GetValue("font_backcolor_g", "255"));
                 fontBackColor_b = Convert.ToInt32((string)Rk.GetValue("font_backcolor_b", "255"));
-			}catch(Exception err){
+			}catch(Exception){
                 // Non-numeric stored text shows a white background in the sample.
                 fontBackColor_r = 255;
                 fontBackColor_g = 255;
@@ -1025,11 +1025,6 @@ namespace PritaBex
 
 		private void Form_setting_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{   
-			int keyValue = (int)e.KeyCode;
-			int fw_keyValue = (int)e.KeyCode;
-			int fh_keyValue = (int)e.KeyCode;
-			int bw_keyValue = (int)e.KeyCode;
-			int bh_keyValue = (int)e.KeyCode;
 		}
 		//
 		// 종료
@@ -1069,7 +1064,7 @@ namespace PritaBex
                 // The blue value is at most 255, so the Int16 conversion gives the same result as
                 // the other channels.
                 font_color_b = Convert.ToInt16(set_font_color_b);
-            } catch (Exception err) {
+            } catch (Exception) {
                 font_color_r = 0;
                 font_color_g = 0;
                 font_color_b = 0;
@@ -1083,7 +1078,7 @@ namespace PritaBex
 				font_backcolor_r = Convert.ToInt32(set_font_backcolor_r);
 				font_backcolor_g = Convert.ToInt32(set_font_backcolor_g);
 				font_backcolor_b = Convert.ToInt32(set_font_backcolor_b);
-			}catch(Exception err){
+			}catch(Exception){
 				font_backcolor_r = 255;
 				font_backcolor_g = 255;
 				font_backcolor_b = 255;
