@@ -20,7 +20,7 @@ namespace PritaBex
 		/// always refer to this one constant. Change it here and earlier saved settings are no
 		/// longer found.
 		/// </summary>
-		private const string setting = "pritabex\\\\setting";
+		private const string setting = RegRoot + @"\\setting";
 		
 		private System.ComponentModel.IContainer components;
 		
