@@ -1061,9 +1061,7 @@ namespace PritaBex
             try {
                 font_color_r = Convert.ToInt32(set_font_color_r);
                 font_color_g = Convert.ToInt32(set_font_color_g);
-                // The blue value is at most 255, so the Int16 conversion gives the same result as
-                // the other channels.
-                font_color_b = Convert.ToInt16(set_font_color_b);
+                font_color_b = Convert.ToInt32(set_font_color_b);
             } catch (Exception) {
                 font_color_r = 0;
                 font_color_g = 0;
