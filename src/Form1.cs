@@ -395,24 +395,24 @@ namespace PritaBex
                 niv_inx = @"\Storage Card\Program Files\PritaBex\" + reg_bible_ename + ".inx";
             }
 
+            int book_selected = 0;
             int chapter_selected = 0;
-            int verse_selected = 0;
             string SearchBook = "";
             string SearchBook_o = "";
             string SearchRandom2 = "";
 
-            // Here chapter_selected holds the book index from book_gb2, and verse_selected holds
+            // Here book_selected holds the book index from book_gb2, and chapter_selected holds
             // the 1-based chapter from book_gb3. Lines are matched on a "book:chapter:" prefix in
             // SearchRandom, and SearchRandom2, the prefix of the following chapter, stops the
             // scan.
             if (book_gb1.SelectedIndex == 0 || book_gb1.SelectedIndex == 2 || book_gb1.SelectedIndex == 4)
             {
-                chapter_selected = book_gb2.SelectedIndex;
-                verse_selected = book_gb3.SelectedIndex + 1;
-                SearchBook = (chapter_selected + 1).ToString() + ":" + verse_selected.ToString();
+                book_selected = book_gb2.SelectedIndex;
+                chapter_selected = book_gb3.SelectedIndex + 1;
+                SearchBook = (book_selected + 1).ToString() + ":" + chapter_selected.ToString();
 
                 chpater_line_tmp = 0;
-                for (int i = 0; i < chapter_selected; i++)
+                for (int i = 0; i < book_selected; i++)
                 {
                     chpater_line_tmp = chpater_line_tmp + Book_Old_MaxNo[i];
                 }
@@ -420,33 +420,33 @@ namespace PritaBex
                 // This is the 1-based position of the chapter among all chapters: the chapters of
                 // earlier books plus the chapter number. For example, the second book (index 1),
                 // chapter 3, gives 50 + 3 = 53, so the offset comes from slot 52.
-                chpater_line_num = chpater_line_tmp + verse_selected;
+                chpater_line_num = chpater_line_tmp + chapter_selected;
 
                 // On a book's last chapter the stop prefix moves to chapter 1 of the next book.
                 // For example, book 1 chapter 50 stops at "2:1:".
-                if (verse_selected < Book_Old_MaxNo[chapter_selected])
+                if (chapter_selected < Book_Old_MaxNo[book_selected])
                 {
-                    cur_book_no = chapter_selected + 1;
-                    SearchRandom = (chapter_selected + 1).ToString() + ":" + verse_selected.ToString() + ":";
-                    SearchRandom2 = (chapter_selected + 1).ToString() + ":" + (verse_selected + 1).ToString() + ":";
+                    cur_book_no = book_selected + 1;
+                    SearchRandom = (book_selected + 1).ToString() + ":" + chapter_selected.ToString() + ":";
+                    SearchRandom2 = (book_selected + 1).ToString() + ":" + (chapter_selected + 1).ToString() + ":";
                 }
                 else
                 {
-                    cur_book_no = chapter_selected + 1;
-                    SearchRandom = (chapter_selected + 1).ToString() + ":" + verse_selected.ToString() + ":";
-                    SearchRandom2 = (chapter_selected + 2).ToString() + ":1:";
+                    cur_book_no = book_selected + 1;
+                    SearchRandom = (book_selected + 1).ToString() + ":" + chapter_selected.ToString() + ":";
+                    SearchRandom2 = (book_selected + 2).ToString() + ":1:";
                 }
             }
             else
             {
-                chapter_selected = book_gb2.SelectedIndex;
-                verse_selected = book_gb3.SelectedIndex + 1;
+                book_selected = book_gb2.SelectedIndex;
+                chapter_selected = book_gb3.SelectedIndex + 1;
                 // New Testament books are numbered 40 to 66 in the data, after the 39 Old
                 // Testament books.
-                SearchBook = (chapter_selected + 1 + 39).ToString() + ":" + verse_selected.ToString();
+                SearchBook = (book_selected + 1 + 39).ToString() + ":" + chapter_selected.ToString();
 
                 chpater_line_tmp = 0;
-                for (int i = 0; i < chapter_selected; i++)
+                for (int i = 0; i < book_selected; i++)
                 {
                     chpater_line_tmp = chpater_line_tmp + Book_New_MaxNo[i];
                 }
@@ -454,12 +454,12 @@ namespace PritaBex
                 // 929 is the Old Testament chapter total (the sum of Book_Old_MaxNo), so New
                 // Testament chapters continue the same 1-based numbering. For example, the first
                 // New Testament book, chapter 1, gives 930 and is read from slot 929.
-                chpater_line_num = 929 + chpater_line_tmp + verse_selected;
+                chpater_line_num = 929 + chpater_line_tmp + chapter_selected;
 
                 // The last chapter of the last book has no successor. "EndOfBook" is used as the
                 // stop prefix, so the scan stops at end of file unless a line starts with that
                 // text.
-                if ((chapter_selected + 1) == 27 && verse_selected == 22)
+                if ((book_selected + 1) == 27 && chapter_selected == 22)
                 {
                     cur_book_no = 66;
                     SearchRandom = "66:22:";
@@ -467,17 +467,17 @@ namespace PritaBex
                 }
                 else
                 {
-                    if (verse_selected < Book_New_MaxNo[chapter_selected])
+                    if (chapter_selected < Book_New_MaxNo[book_selected])
                     {
-                        cur_book_no = chapter_selected + 39 + 1;
-                        SearchRandom = (chapter_selected + 39 + 1).ToString() + ":" + verse_selected.ToString() + ":";
-                        SearchRandom2 = (chapter_selected + 39 + 1).ToString() + ":" + (verse_selected + 1).ToString() + ":";
+                        cur_book_no = book_selected + 39 + 1;
+                        SearchRandom = (book_selected + 39 + 1).ToString() + ":" + chapter_selected.ToString() + ":";
+                        SearchRandom2 = (book_selected + 39 + 1).ToString() + ":" + (chapter_selected + 1).ToString() + ":";
                     }
                     else
                     {
-                        cur_book_no = chapter_selected + 39 + 1;
-                        SearchRandom = (chapter_selected + 39 + 1).ToString() + ":" + verse_selected.ToString() + ":";
-                        SearchRandom2 = (chapter_selected + 39 + 2).ToString() + ":1:";
+                        cur_book_no = book_selected + 39 + 1;
+                        SearchRandom = (book_selected + 39 + 1).ToString() + ":" + chapter_selected.ToString() + ":";
+                        SearchRandom2 = (book_selected + 39 + 2).ToString() + ":1:";
                     }
                 }
             }
