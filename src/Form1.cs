@@ -41,13 +41,13 @@ namespace PritaBex
 
         /// <summary>
         /// Each array holds one .dat offset per chapter, 929 + 260 = 1189 slots, indexed by
-        /// chpater_line_num - 1. They are reloaded from the .inx files on every load_book call.
+        /// chapter_line_num - 1. They are reloaded from the .inx files on every load_book call.
         /// </summary>
         long[] Book_han_index = new long[1189];
         long[] Book_eng_index = new long[1189];
 
-        int chpater_line_num = 0;
-        int chpater_line_tmp = 0;
+        int chapter_line_num = 0;
+        int chapter_line_tmp = 0;
 
         long start_han_inx = 0;
         long start_eng_inx = 0;
@@ -411,16 +411,16 @@ namespace PritaBex
                 chapter_selected = book_gb3.SelectedIndex + 1;
                 SearchBook = (book_selected + 1).ToString() + ":" + chapter_selected.ToString();
 
-                chpater_line_tmp = 0;
+                chapter_line_tmp = 0;
                 for (int i = 0; i < book_selected; i++)
                 {
-                    chpater_line_tmp = chpater_line_tmp + Book_Old_MaxNo[i];
+                    chapter_line_tmp = chapter_line_tmp + Book_Old_MaxNo[i];
                 }
 
                 // This is the 1-based position of the chapter among all chapters: the chapters of
                 // earlier books plus the chapter number. For example, the second book (index 1),
                 // chapter 3, gives 50 + 3 = 53, so the offset comes from slot 52.
-                chpater_line_num = chpater_line_tmp + chapter_selected;
+                chapter_line_num = chapter_line_tmp + chapter_selected;
 
                 // On a book's last chapter the stop prefix moves to chapter 1 of the next book.
                 // For example, book 1 chapter 50 stops at "2:1:".
@@ -445,16 +445,16 @@ namespace PritaBex
                 // Testament books.
                 SearchBook = (book_selected + 1 + 39).ToString() + ":" + chapter_selected.ToString();
 
-                chpater_line_tmp = 0;
+                chapter_line_tmp = 0;
                 for (int i = 0; i < book_selected; i++)
                 {
-                    chpater_line_tmp = chpater_line_tmp + Book_New_MaxNo[i];
+                    chapter_line_tmp = chapter_line_tmp + Book_New_MaxNo[i];
                 }
 
                 // 929 is the Old Testament chapter total (the sum of Book_Old_MaxNo), so New
                 // Testament chapters continue the same 1-based numbering. For example, the first
                 // New Testament book, chapter 1, gives 930 and is read from slot 929.
-                chpater_line_num = 929 + chpater_line_tmp + chapter_selected;
+                chapter_line_num = 929 + chapter_line_tmp + chapter_selected;
 
                 // The last chapter of the last book has no successor. "EndOfBook" is used as the
                 // stop prefix, so the scan stops at end of file unless a line starts with that
@@ -518,7 +518,7 @@ namespace PritaBex
                     // yet.
                     using (StreamReader objReader1 = new StreamReader(kbible_dat, Encoding.Default))
                     {
-                        start_han_inx = Book_han_index[chpater_line_num - 1];
+                        start_han_inx = Book_han_index[chapter_line_num - 1];
                         if (start_han_inx < 0)
                             start_han_inx = 0;
                         objReader1.BaseStream.Seek(start_han_inx, SeekOrigin.Begin);
@@ -571,7 +571,7 @@ namespace PritaBex
 
                     using (StreamReader objReader1 = new StreamReader(niv_dat, Encoding.Default))
                     {
-                        start_eng_inx = Book_eng_index[chpater_line_num - 1];
+                        start_eng_inx = Book_eng_index[chapter_line_num - 1];
                         if (start_eng_inx < 0)
                             start_eng_inx = 0;
                         objReader1.BaseStream.Seek(start_eng_inx, SeekOrigin.Begin);
