@@ -367,7 +367,7 @@ namespace PritaBex
             string niv_dat = "";
             string kbible_inx = "";
             string niv_inx = "";
-            string SearchRandom = "";
+            string SearchChapter = "";
 
             // An absent or empty registry name falls back to kbible and niv for both the .dat and
             // .inx files.
@@ -399,12 +399,12 @@ namespace PritaBex
             int chapter_selected = 0;
             string SearchBook = "";
             string SearchBook_o = "";
-            string SearchRandom2 = "";
+            string SearchNextChapter = "";
 
             // Here book_selected holds the book index from book_gb2, and chapter_selected holds
             // the 1-based chapter from book_gb3. Lines are matched on a "book:chapter:" prefix in
-            // SearchRandom, and SearchRandom2, the prefix of the following chapter, stops the
-            // scan.
+            // SearchChapter, and SearchNextChapter, the prefix of the following chapter, stops
+            // the scan.
             if (book_gb1.SelectedIndex == 0 || book_gb1.SelectedIndex == 2 || book_gb1.SelectedIndex == 4)
             {
                 book_selected = book_gb2.SelectedIndex;
@@ -427,14 +427,14 @@ namespace PritaBex
                 if (chapter_selected < Book_Old_MaxNo[book_selected])
                 {
                     cur_book_no = book_selected + 1;
-                    SearchRandom = (book_selected + 1).ToString() + ":" + chapter_selected.ToString() + ":";
-                    SearchRandom2 = (book_selected + 1).ToString() + ":" + (chapter_selected + 1).ToString() + ":";
+                    SearchChapter = (book_selected + 1).ToString() + ":" + chapter_selected.ToString() + ":";
+                    SearchNextChapter = (book_selected + 1).ToString() + ":" + (chapter_selected + 1).ToString() + ":";
                 }
                 else
                 {
                     cur_book_no = book_selected + 1;
-                    SearchRandom = (book_selected + 1).ToString() + ":" + chapter_selected.ToString() + ":";
-                    SearchRandom2 = (book_selected + 2).ToString() + ":1:";
+                    SearchChapter = (book_selected + 1).ToString() + ":" + chapter_selected.ToString() + ":";
+                    SearchNextChapter = (book_selected + 2).ToString() + ":1:";
                 }
             }
             else
@@ -462,22 +462,22 @@ namespace PritaBex
                 if ((book_selected + 1) == 27 && chapter_selected == 22)
                 {
                     cur_book_no = 66;
-                    SearchRandom = "66:22:";
-                    SearchRandom2 = "EndOfBook";
+                    SearchChapter = "66:22:";
+                    SearchNextChapter = "EndOfBook";
                 }
                 else
                 {
                     if (chapter_selected < Book_New_MaxNo[book_selected])
                     {
                         cur_book_no = book_selected + 39 + 1;
-                        SearchRandom = (book_selected + 39 + 1).ToString() + ":" + chapter_selected.ToString() + ":";
-                        SearchRandom2 = (book_selected + 39 + 1).ToString() + ":" + (chapter_selected + 1).ToString() + ":";
+                        SearchChapter = (book_selected + 39 + 1).ToString() + ":" + chapter_selected.ToString() + ":";
+                        SearchNextChapter = (book_selected + 39 + 1).ToString() + ":" + (chapter_selected + 1).ToString() + ":";
                     }
                     else
                     {
                         cur_book_no = book_selected + 39 + 1;
-                        SearchRandom = (book_selected + 39 + 1).ToString() + ":" + chapter_selected.ToString() + ":";
-                        SearchRandom2 = (book_selected + 39 + 2).ToString() + ":1:";
+                        SearchChapter = (book_selected + 39 + 1).ToString() + ":" + chapter_selected.ToString() + ":";
+                        SearchNextChapter = (book_selected + 39 + 2).ToString() + ":1:";
                     }
                 }
             }
@@ -529,9 +529,9 @@ namespace PritaBex
                             // A line shorter than the prefix makes Substring throw. The outer
                             // catch then ends the read, and the lines already appended are still
                             // shown. Lines matching neither prefix are skipped.
-                            if (sLine1.Substring(0, SearchRandom.Length).Equals(SearchRandom))
+                            if (sLine1.Substring(0, SearchChapter.Length).Equals(SearchChapter))
                                 book_han.AppendLine(sLine1);
-                            else if (sLine1.Substring(0, SearchRandom2.Length).Equals(SearchRandom2))
+                            else if (sLine1.Substring(0, SearchNextChapter.Length).Equals(SearchNextChapter))
                                 break;
                         }
                         objReader1.Close();
@@ -579,9 +579,9 @@ namespace PritaBex
                         string sLine2 = "";
                         while ((sLine2 = objReader1.ReadLine()) != null)
                         {
-                            if (sLine2.Substring(0, SearchRandom.Length).Equals(SearchRandom))
+                            if (sLine2.Substring(0, SearchChapter.Length).Equals(SearchChapter))
                                 book_eng.AppendLine(sLine2);
-                            else if (sLine2.Substring(0, SearchRandom2.Length).Equals(SearchRandom2))
+                            else if (sLine2.Substring(0, SearchNextChapter.Length).Equals(SearchNextChapter))
                                 break;
                         }
                         objReader1.Close();
@@ -607,10 +607,10 @@ namespace PritaBex
                     read_data_han = read_data_han.Replace(":" + i.ToString() + " ", "[" + i.ToString() + "] ");
                 }
 
-                // From here on, SearchRandom is reused as the text shown in txt_book.
+                // From here on, SearchChapter is reused as the text shown in txt_book.
                 // Single-language modes drop read_data_han, while modes 4 and 5 keep it for the
                 // interleaving below.
-                SearchRandom = read_data_han;
+                SearchChapter = read_data_han;
                 if (book_gb1.SelectedIndex != 4 && book_gb1.SelectedIndex != 5)
                 {
                     read_data_han = null;
@@ -629,7 +629,7 @@ namespace PritaBex
 
                 // In modes 4 and 5 this value is replaced below, so it is shown only in modes 2
                 // and 3.
-                SearchRandom = read_data_eng;
+                SearchChapter = read_data_eng;
                 if (book_gb1.SelectedIndex != 4 && book_gb1.SelectedIndex != 5)
                 {
                     read_data_eng = null;
@@ -652,32 +652,32 @@ namespace PritaBex
                 arr_read_data_han = read_data_han.Split('\n');
                 arr_read_data_eng = read_data_eng.Split('\n');
 
-                SearchRandom = "";
+                SearchChapter = "";
                 for (int i = 0; i < arr_read_data_han.Length; i++)
                 {
-                    SearchRandom = SearchRandom + arr_read_data_han[i];
-                    SearchRandom = SearchRandom + "\r\n";
+                    SearchChapter = SearchChapter + arr_read_data_han[i];
+                    SearchChapter = SearchChapter + "\r\n";
 
                     try
                     {
                         arr_read_data_eng[i] = arr_read_data_eng[i].Replace("[" + (i + 1) + "] ", "");
-                        SearchRandom = SearchRandom + arr_read_data_eng[i];
-                        SearchRandom = SearchRandom + "\r\n";
+                        SearchChapter = SearchChapter + arr_read_data_eng[i];
+                        SearchChapter = SearchChapter + "\r\n";
                     }
                     catch
                     {
                         //Exception체크 반드시 해주어야함!
                     }
                 }
-                this.txt_book.Text = SearchRandom;
-                SearchRandom = null;
+                this.txt_book.Text = SearchChapter;
+                SearchChapter = null;
                 arr_read_data_han = null;
                 arr_read_data_eng = null;
             }
             else
             {
-                this.txt_book.Text = SearchRandom;
-                SearchRandom = null;
+                this.txt_book.Text = SearchChapter;
+                SearchChapter = null;
             }
             #endregion
         }
