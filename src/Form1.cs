@@ -398,7 +398,6 @@ namespace PritaBex
             int book_selected = 0;
             int chapter_selected = 0;
             string SearchBook = "";
-            string SearchBook_o = "";
             string SearchNextChapter = "";
 
             // Here book_selected holds the book index from book_gb2, and chapter_selected holds
@@ -596,12 +595,11 @@ namespace PritaBex
             if (book_gb1.SelectedIndex == 0 || book_gb1.SelectedIndex == 1 || book_gb1.SelectedIndex == 4 || book_gb1.SelectedIndex == 5)
             {
                 #region
-                read_data_han = "";
-                // SearchBook_o is empty, so this strips "book:chapter" from each line and leaves
-                // ":verse text". The loop then rewrites ":5 " as "[5] ", so "1:3:5 text" becomes
-                // "[5] text". Verse markers above 176 keep the ":n " form. Because each match
-                // needs the trailing space, ":1 " never alters ":11 ".
-                read_data_han = book_han.ToString().Replace(SearchBook, SearchBook_o);
+                // This strips "book:chapter" from each line and leaves ":verse text". The loop
+                // then rewrites ":5 " as "[5] ", so "1:3:5 text" becomes "[5] text". Verse markers
+                // above 176 keep the ":n " form. Because each match needs the trailing space,
+                // ":1 " never alters ":11 ".
+                read_data_han = book_han.ToString().Replace(SearchBook, "");
                 for (int i = 1; i <= 176; i++)
                 {
                     read_data_han = read_data_han.Replace(":" + i.ToString() + " ", "[" + i.ToString() + "] ");
@@ -620,8 +618,7 @@ namespace PritaBex
             if (book_gb1.SelectedIndex == 2 || book_gb1.SelectedIndex == 3 || book_gb1.SelectedIndex == 4 || book_gb1.SelectedIndex == 5)
             {
                 #region
-                read_data_eng = "";
-                read_data_eng = book_eng.ToString().Replace(SearchBook, SearchBook_o);
+                read_data_eng = book_eng.ToString().Replace(SearchBook, "");
                 for (int i = 1; i <= 176; i++)
                 {
                     read_data_eng = read_data_eng.Replace(":" + i.ToString() + " ", "[" + i.ToString() + "] ");
