@@ -58,8 +58,6 @@ namespace PritaBex
         int book_gb2_selected = 0;
         int book_gb3_selected = 0;
 
-        int chk_tmp = 0;
-
         int pre_book_gb1 = 0;
         int pre_book_gb2 = 0;
         int pre_book_gb3 = 0;
@@ -315,8 +313,6 @@ namespace PritaBex
             {
                 if (book_gb2.SelectedIndex >= 0)
                 {
-                    chk_tmp = book_gb2.SelectedIndex;
-
                     for (int i = 0; i < Book_Old_MaxNo[book_gb2.SelectedIndex]; i++)
                     {
                         book_gb3.Items.Add(i + 1);
@@ -876,11 +872,9 @@ namespace PritaBex
             {
                 if (book_gb2.SelectedIndex >= 0)
                 {
-                    chk_tmp = book_gb2.SelectedIndex;
-
                     // At the first chapter of the first Old Testament book, the position stays and
                     // the same chapter reloads.
-                    if (chk_tmp == 0 && book_gb3.SelectedIndex == 0)
+                    if (book_gb2.SelectedIndex == 0 && book_gb3.SelectedIndex == 0)
                     {
                         pre_book_gb1 = book_gb1.SelectedIndex;
                         pre_book_gb2 = book_gb2.SelectedIndex;
@@ -906,9 +900,7 @@ namespace PritaBex
             {
                 if (book_gb2.SelectedIndex >= 0)
                 {
-                    chk_tmp = book_gb2.SelectedIndex;
-
-                    if (chk_tmp == 0 && book_gb3.SelectedIndex == 0)
+                    if (book_gb2.SelectedIndex == 0 && book_gb3.SelectedIndex == 0)
                     {
                         // From the first New Testament chapter, paging goes to the Old Testament
                         // mode of the same language (1 to 0, 3 to 2, 5 to 4). It lands on the last
@@ -964,11 +956,9 @@ namespace PritaBex
             {
                 if (book_gb2.SelectedIndex >= 0)
                 {
-                    chk_tmp = book_gb2.SelectedIndex;
-
                     // After the last Old Testament chapter (book 38, chapter index 3), paging
                     // continues at the first New Testament chapter in the same language.
-                    if (chk_tmp == 38 && book_gb3.SelectedIndex == 3)
+                    if (book_gb2.SelectedIndex == 38 && book_gb3.SelectedIndex == 3)
                     {
                         if (book_gb1.SelectedIndex == 0)
                         {
@@ -1006,11 +996,9 @@ namespace PritaBex
             {
                 if (book_gb2.SelectedIndex >= 0)
                 {
-                    chk_tmp = book_gb2.SelectedIndex;
-
                     // At the last New Testament chapter (book 26, chapter index 21), the position
                     // is kept and reloaded.
-                    if (chk_tmp == 26 && book_gb3.SelectedIndex == 21)
+                    if (book_gb2.SelectedIndex == 26 && book_gb3.SelectedIndex == 21)
                     {
                         next_book_gb1 = book_gb1.SelectedIndex;
                         next_book_gb2 = book_gb2.SelectedIndex;
