@@ -103,10 +103,6 @@ namespace PritaBex
             {
                 if (Screen.PrimaryScreen.Bounds.Height == 320)
                 {
-                    frmSize = new Size();
-                    frmSize = this.Size;
-                    frmSize = new Size(frmSize.Width, frmSize.Height - 20);
-
                     txt_book.Width = 320;
                     txt_book.Height = 246;
 
@@ -119,10 +115,6 @@ namespace PritaBex
             {
                 if (Screen.PrimaryScreen.Bounds.Height == 320)
                 {
-                    frmSize = new Size();
-                    frmSize = this.Size;
-                    frmSize = new Size(frmSize.Width, frmSize.Height - 10);
-
                     txt_book.Width = 240;
                     txt_book.Height = 272;
 
@@ -696,7 +688,6 @@ namespace PritaBex
             // example, a 480x640 form gives 480x595.
             Size frmSize;
 
-            frmSize = new Size();
             frmSize = this.Size;
             frmSize = new Size(frmSize.Width, frmSize.Height - 45);
 

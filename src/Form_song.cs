@@ -30,25 +30,17 @@ namespace PritaBex
             if (Screen.PrimaryScreen.Bounds.Width == 320
             && Screen.PrimaryScreen.Bounds.Height == 320)
             {
-                Size size = new Size();
-                size = base.Size;
-                size = new Size(size.Width, size.Height - 50);
-
                 txt_song.Width = 320;
                 txt_song.Height = 220;
-                size = new Size(320, 220);
+                Size size = new Size(320, 220);
                 txt_song.Size = size;
             }
             else if (Screen.PrimaryScreen.Bounds.Width == 240
            && Screen.PrimaryScreen.Bounds.Height == 320)
             {
-                Size size = new Size();
-                size = base.Size;
-                size = new Size(size.Width, size.Height - 50);
-
                 txt_song.Width = 240;
                 txt_song.Height = 220;
-                size = new Size(240, 220);
+                Size size = new Size(240, 220);
                 txt_song.Size = size;
             }
 
@@ -223,8 +215,7 @@ namespace PritaBex
                 return;
             }
 
-            Size size = new Size();
-            size = base.Size;
+            Size size = base.Size;
             // On other screens the box takes the form's full width, and 95 pixels of height are
             // held back for the selector row, the title and the menu.
             size = new Size(size.Width, size.Height - 95);
