@@ -66,18 +66,18 @@ namespace PritaBex
             {
                 using (StreamReader reader = new StreamReader(this.fileName_memory365, Encoding.Default))
                 {
-                    string str;
-                    int num = 0;
-                    while ((str = reader.ReadLine()) != null)
+                    string line;
+                    int i = 0;
+                    while ((line = reader.ReadLine()) != null)
                     {
                         // Each line is split on '='; field 1 is the title and field 2 the text.
                         // Field 0 is not used.
-                        this.split = str.Split(new char[] { '=' });
+                        this.split = line.Split(new char[] { '=' });
                         // The literal marker "CrLf" in the file stands for a paragraph break.
                         this.split[2] = this.split[2].Replace("CrLf", "\r\n\r\n");
-                        this.data_title[num] = this.split[1];
-                        this.data_text[num] = this.split[2];
-                        num++;
+                        this.data_title[i] = this.split[1];
+                        this.data_text[i] = this.split[2];
+                        i++;
                     }
                 }
             }
